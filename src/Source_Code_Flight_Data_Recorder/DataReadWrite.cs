@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Collections.Generic;
 
 
@@ -64,7 +65,7 @@ namespace Flight_Data_Recorder
             {
                 for (int i = 0; i < 9; i++)
                 {
-                    data[i] = Convert.ToDouble(file[line][i]);
+                    data[i] = Convert.ToDouble(file[line][i], CultureInfo.InvariantCulture);
                 }
 
                 return data;
@@ -102,7 +103,7 @@ namespace Flight_Data_Recorder
 
                 for (int i = 0; i < 9; i++)
                 {
-                    temp = temp + data[i] + ",";
+                    temp = temp + data[i].ToString(CultureInfo.InvariantCulture) + ",";
                 }
 
                 tempStreamWriter.WriteLine(temp);

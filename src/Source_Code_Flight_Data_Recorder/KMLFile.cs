@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -34,9 +35,9 @@ namespace Flight_Data_Recorder
             {
                 double Alt;
                 Alt = DataReadWrite.GetDataLine(i, pathLog)[3] / 3.2808399;
-                string pos = DataReadWrite.GetDataLine(i, pathLog)[2].ToString() + ",";
-                pos += DataReadWrite.GetDataLine(i, pathLog)[1].ToString() + ",";
-                pos += Alt.ToString();
+                string pos = DataReadWrite.GetDataLine(i, pathLog)[2].ToString(CultureInfo.InvariantCulture) + ",";
+                pos += DataReadWrite.GetDataLine(i, pathLog)[1].ToString(CultureInfo.InvariantCulture) + ",";
+                pos += Alt.ToString(CultureInfo.InvariantCulture);
 
                 TxtFile += pos + "\n";                                                    // ADD LAT LONG ALT FOR LINE
 
@@ -52,8 +53,8 @@ namespace Flight_Data_Recorder
                 {
                     double Alt;
                     Alt = DataReadWrite.GetDataLine(i, pathLog)[3] / 3.2808399;
-                    string Lat = DataReadWrite.GetDataLine(i, pathLog)[1].ToString();
-                    string LongM = DataReadWrite.GetDataLine(i, pathLog)[2].ToString();
+                    string Lat = DataReadWrite.GetDataLine(i, pathLog)[1].ToString(CultureInfo.InvariantCulture);
+                    string LongM = DataReadWrite.GetDataLine(i, pathLog)[2].ToString(CultureInfo.InvariantCulture);
                     double[] data =DataReadWrite.GetDataLine(i, pathLog);
 
                     TxtFile += String.Format("<Placemark><name>Data Point {0}</name><visiblity>0</visiblity>",i);
@@ -61,7 +62,7 @@ namespace Flight_Data_Recorder
                     //We define the image to use for the icon. In the simplest case, the image would be annotated on the href element using its absolute path.
                     TxtFile += String.Format("<Style><IconStyle><Icon><href>root://icons/palette-2.png</href></Icon></IconStyle></Style>");
                     // We need to specify the Points as well as the altitude expected.....
-                    TxtFile += String.Format("<Point><altitudeMode>absolute</altitudeMode><coordinates>{0},{1},{2}</coordinates></Point>", LongM,Lat, Alt);
+                    TxtFile += String.Format(CultureInfo.InvariantCulture, "<Point><altitudeMode>absolute</altitudeMode><coordinates>{0},{1},{2}</coordinates></Point>", LongM,Lat, Alt);
                     
                     TxtFile += "</Placemark>";
                 }

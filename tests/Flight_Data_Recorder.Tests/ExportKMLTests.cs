@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -46,6 +48,25 @@ namespace Flight_Data_Recorder.Tests
             Assert.Contains("<name>Data Point 1</name>", kml);
             Assert.DoesNotContain("Data Point 2", kml);
             Assert.Contains("<name>Data Point 3</name><visiblity>0</visiblity><description>RECORDED AIRCRAFT DATA <br />Data ID: 3 <br />Lat: 51.7 <br />Long: -0.3 <br />Alt: 3000 <br />Head: 100 <br />Bank: 10 <br />Pitch: 4 <br />Airspeed: 140 <br />VertSpeed: 1000</description>", kml);
+        }
+
+        [Fact]
+        public void CommaDecimalCulture_KeepsPointsInLogAndCoordinates()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string kml = Export(true, 2);
+                string alt = (3000 / 3.2808399).ToString(CultureInfo.InvariantCulture);
+
+                Assert.Contains("\n-0.3,51.7," + alt + "\n</coordinates>", kml);
+                Assert.Contains("<coordinates>-0.3,51.7," + alt + "</coordinates></Point>", kml);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
